@@ -1,0 +1,11 @@
+using Avalonia.Controls;
+
+namespace SlyRip;
+
+public partial class MainWindow : Window
+{
+    public MainWindow()
+    {
+        InitializeComponent();
+    }
+}
